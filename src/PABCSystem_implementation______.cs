@@ -41,7 +41,7 @@ if (ui>Int32.MaxValue) return Convert.ToInt64(obj);
 return (int)ui;
 case TypeCode.Int64:
 long l = (long)obj;
-if (l>Int32.MaxValue)
+if (l>Int32.MaxValue || l<Int32.MinValue)
 return obj;
 return (int)l;
 case TypeCode.UInt64:
@@ -419,19 +419,19 @@ for (t = forpc0; t >= forpc1; --t)
 			t = 0;
 for (; t <= forpc2; ++t)
 			{
-				if (a.Coefficients[t] == u)
+				if (a.root[t] == u)
 					xn += 1;
 				else
-					xczm *= u - a.Coefficients[t];
+					xczm *= u - a.root[t];
 			}
 			int forpc3 = b.Degree - 1;
 			t = 0;
 for (; t <= forpc3; ++t)
 			{
-				if (b.Coefficients[t] == u)
+				if (b.root[t] == u)
 					xlz += 1;
 				else
-					xczl *= u - b.Coefficients[t];
+					xczl *= u - b.root[t];
 			}
 			if (xn > xlz)
 				s = "0";
@@ -537,7 +537,7 @@ for (; v <= forpc1; ++v)
 				{
 					if (w > forpc3)
 						break;
-					if (a.Coefficients[v] == b.Coefficients[w])
+					if (a.root[v] == b.root[w])
 						x += 1;
 					w++;
 				}
@@ -649,6 +649,18 @@ for (; v <= forpc1; ++v)
 	}
 
 	public class TaskMathAttribute:System.Attribute{}
+
+	public struct taskderivative
+	{
+		public string task;
+		public string answer;
+	}
+
+	public struct tasklimits
+	{
+		public string task;
+		public string answer;
+	}
 
 }
 namespace taskMath_implementation______ {
