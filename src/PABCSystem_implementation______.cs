@@ -268,11 +268,12 @@ namespace taskMath {
 			}
 			// u keeps the bare function text for the answer before z gets the LaTeX prefix.
 			u = z;
-			z = @"Find\; \frac{d}{dx}\;(" + z;
+			z = @"Find\; \frac{d}{dx}\;((" + z;
 			z += ")";
 			t = PABCSystem.PABCSystem.Random(1,2);
-			en.Randomize(PABCSystem.PABCSystem.Random(1,3));
-			// Runs t times, appending one or two random polynomial factors to the prompt.
+			en = mathUnit.polynomial.FromCoefficients(new double[] { 1 });
+			// Runs t times, appending one or two random polynomial factors to the prompt and multiplying
+			// them into en.
 			while (true)
 			{
 				if (t <= 0) break;
@@ -282,9 +283,9 @@ namespace taskMath {
 				t -= 1;
 			}
 			z += ")";
-			g2 = "(" + g2 + ")*(" + f2.pltostr() + ")+(";
-			f2.derivative();
-			g2 = g2 + u + ")*(" + f2.pltostr() + ")";
+			g2 = "(" + g2 + ")*(" + en.pltostr() + ")+(";
+			en.derivative();
+			g2 = g2 + u + ")*(" + en.pltostr() + ")";
 			s = g2;
 			s = taskMath_implementation______.taskMath_implementation______.correct(s);
 			Result = z;

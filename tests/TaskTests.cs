@@ -97,6 +97,28 @@ public class TaskTests
 	}
 
 	[Fact]
+	public void ProductRuleUsesEveryFactor()
+	{
+		for (var i = 0; i < 20; i++)
+		{
+			var answer = "";
+			var factors = Regex.Match(taskMath.taskMath.taskderivative1(ref answer), @"\)\)((\([^()]*\))+)\)$").Groups[2].Captures;
+			var product = new long[16];
+			product[0] = 1;
+			foreach (Capture factor in factors)
+			{
+				var f = Parse(factor.Value.Trim('(', ')'));
+				var next = new long[16];
+				for (var j = 0; j < 16; j++)
+					for (var k = 0; j + k < 16; k++)
+						next[j + k] += product[j] * f[k];
+				product = next;
+			}
+			Assert.Equal(product, Parse(Regex.Match(answer, @"\)\*\(([^()]*)\)\+\(").Groups[1].Value));
+		}
+	}
+
+	[Fact]
 	public void LimitAtARootCancelsTheCommonFactors()
 	{
 		for (var i = 0; i < 20; i++)
