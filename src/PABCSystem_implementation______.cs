@@ -58,18 +58,14 @@ return obj;
 
 public static string FormatFloatNumber(string s)
 {
-var res = "";
 // Turns a comma decimal separator into a dot, so "3,14" becomes "3.14".
-res = s.Replace(',','.');
-return res;
+return s.Replace(',','.');
 }
 
 public static string ErrorStringFromResource(string s)
 {
-var res = "";
-var mw1 = new System.Resources.ResourceManager("mscorlib", typeof(object).Assembly);
-res = mw1.GetString(s);
-return res;
+var resources = new System.Resources.ResourceManager("mscorlib", typeof(object).Assembly);
+return resources.GetString(s);
 }
 
 public static void ChangeChar(ref char c, char val) { c = val; }
@@ -102,22 +98,13 @@ public static void __InitModule()
 var args = Environment.GetCommandLineArgs();
 if (args.Length > 1)
 {
-    var n = args.Length-1;
-    var res = new string[n];
-    for (var i=0; i<n; i++)
-        res[i] = "";
-    PABCSystem.PABCSystem.CommandLineArgs=res;
-    int high_Index = args.Length-1;
-    for (var i=1; i<=high_Index; i++)
+    PABCSystem.PABCSystem.CommandLineArgs=new string[args.Length-1];
+    for (var i=1; i<args.Length; i++)
         PABCSystem.PABCSystem.CommandLineArgs[i-1]=args[i];
 }
 else
 {
-    int n = 0;
-    var res = new string[n];
-    for (var i=0; i<n; i++)
-        res[i] = "";
-    PABCSystem.PABCSystem.CommandLineArgs=res;
+    PABCSystem.PABCSystem.CommandLineArgs=new string[0];
 }
 // The I/O system must be set before read_lexem is used, since read_lexem reads through
 // CurrentIOSystem.
@@ -142,13 +129,11 @@ public static void FinalizeModule()
 /// </summary>
 public static string FormatStr(object obj)
 {
-    bool x = false;
 string res="";
-if ((obj.GetType()==typeof(char))||x||(obj.GetType()==typeof(string)))
+if ((obj.GetType()==typeof(char))||(obj.GetType()==typeof(string)))
 {
-    var str=@"'";
     Array.Resize(ref FormatBuffer,1);FormatBuffer[0]=obj;
-    res = str+string.Format(System.Globalization.NumberFormatInfo.InvariantInfo,@"{0}",FormatBuffer)+@"'";
+    res = @"'"+string.Format(System.Globalization.NumberFormatInfo.InvariantInfo,@"{0}",FormatBuffer)+@"'";
 }
 else
 {
@@ -163,7 +148,7 @@ return res;
 /// </summary>
 public static string read_lexem()
 {
-    var res="";char ss;
+    char ss;
     do {ss = PABCSystem.PABCSystem.CurrentIOSystem.read_symbol();}
     while (char.IsWhiteSpace(ss));
     var sb = new System.Text.StringBuilder();
@@ -178,8 +163,7 @@ public static string read_lexem()
         ss = PABCSystem.PABCSystem.CurrentIOSystem.read_symbol();
     }
     while (true);
-    res = sb.ToString();
-return res;
+    return sb.ToString();
 }
 
 }
