@@ -380,10 +380,8 @@ namespace taskMath {
 			a.roots(PABCSystem.PABCSystem.Random(1,3));
 			b.roots(PABCSystem.PABCSystem.Random(1,3));
 			t = PABCSystem.PABCSystem.Random(a.Degree) - 1;
-			int forpc0 = t;
-			int forpc1 = 0;
 // Copies random roots of a into b so that numerator and denominator share roots.
-for (t = forpc0; t >= forpc1; --t)
+for (; t >= 0; --t)
 			{
 				b.root[PABCSystem.PABCSystem.Random(b.Degree)] = a.root[PABCSystem.PABCSystem.Random(a.Degree)];
 			}
@@ -400,18 +398,16 @@ for (t = forpc0; t >= forpc1; --t)
 			int xczm = 1;
 			int xczl = 1;
 			s = "При\\;сокращении\\;(x-" + PABCSystem.PABCSystem.IntToStr(u) + ")\\;получается\\;";
-			int forpc2 = a.Degree - 1;
 			t = 0;
-for (; t <= forpc2; ++t)
+for (; t < a.Degree; ++t)
 			{
 				if (a.root[t] == u)
 					xn += 1;
 				else
 					xczm *= u - a.root[t];
 			}
-			int forpc3 = b.Degree - 1;
 			t = 0;
-for (; t <= forpc3; ++t)
+for (; t < b.Degree; ++t)
 			{
 				if (b.root[t] == u)
 					xlz += 1;
@@ -500,27 +496,24 @@ for (; t <= forpc3; ++t)
 			a.roots(PABCSystem.PABCSystem.Random(1,2));
 			b.roots(PABCSystem.PABCSystem.Random(a.Degree,3));
 			x = PABCSystem.PABCSystem.Random(1,(a.Degree - 1));
-			int forpc1 = x - 1;
 			v = 0;
 // The first x roots of b are overwritten with roots of a before b's coefficients are recomputed.
-for (; v <= forpc1; ++v)
+for (; v < x; ++v)
 				{
 				b.root[v] = a.root[v];
 				}
 			b.ComputeCoefficients();
 			PABCSystem.PABCSystem.Sleep(1000);
 			x = 0;
-			int forpc2 = a.Degree - 1;
 			v = 0;
 			while (true)
 			{
-				if (v > forpc2)
+				if (v >= a.Degree)
 					break;
-				int forpc3 = b.Degree - 1;
 				w = 0;
 				while (true)
 				{
-					if (w > forpc3)
+					if (w >= b.Degree)
 						break;
 					if (a.root[v] == b.root[w])
 						x += 1;
@@ -534,14 +527,13 @@ for (; v <= forpc1; ++v)
 			z = "\\frac{" + (c + d).pltostr() + "}{" + c.pltostr() + "}";
 			// Every 'x' in the prefix fraction is replaced with 'n' so the prefix is written in
 			// the limit variable n.
-			int forpc4 = PABCSystem.PABCSystem.Length(z);
 			v = 1;
 			while (true)
 			{
-				if (v > forpc4)
+				if (v > PABCSystem.PABCSystem.Length(z))
 					break;
-				if ((z[v - 1]) == (Char)('x'))
-					PABCSystem.PABCSystem.StringDefaultPropertySet(ref z, v - 1, Char.Parse("n"));
+				if (z[v - 1] == 'x')
+					PABCSystem.PABCSystem.StringDefaultPropertySet(ref z, v - 1, 'n');
 				v++;
 			}
 			y = "Find \\; x,\\;  when: \\;lim_{n\\to\\infty}\\quad " + z + "\\frac{(" + a.pltostr() + ")^{n^" + PABCSystem.PABCSystem.IntToStr(t) + "}}{(" + b.pltostr() + ")^{n^" + PABCSystem.PABCSystem.IntToStr(t) + "}}=e^{" + PABCSystem.PABCSystem.FloatToStr(d.Coefficients[0]) + "}";
@@ -661,12 +653,10 @@ namespace taskMath_implementation______ {
 		{
 			string Result = "";
 			int t = 0;
-			int k = PABCSystem.PABCSystem.Length(s);
-			int forpc0 = k;
 			t = 1;
 while (true)
 			{
-				if (t > forpc0)
+				if (t > PABCSystem.PABCSystem.Length(s))
 					break;
 				switch (s[t - 1])
 				{	
